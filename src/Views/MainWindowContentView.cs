@@ -1,0 +1,8 @@
+using System.Windows.Controls;
+
+namespace Solrolin.Safra.Application.Views
+{
+    public class MainWindowContentView : UserControl
+    {
+    }
+}
